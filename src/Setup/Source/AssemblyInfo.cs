@@ -15,3 +15,5 @@ using System.Runtime.CompilerServices;
 [assembly: AssemblyKeyName("")]
 
 [assembly: AssemblyFileVersion("1.2.0.1")]
+
+[assembly: InternalsVisibleTo("NetworkTester.Tests")]
