@@ -1,0 +1,110 @@
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using SystemTrayNotification;
+using Xunit;
+
+namespace LanlaTor.NetworkTester.Tests
+{
+    public class NetworkTesterTests
+    {
+        [Fact]
+        public void StartTypesOldItemsMakesTheLogFolderAndLogsEvaluation()
+        {
+            string logFolder = Path.Combine(Path.GetTempPath(), "NetworkTester.Tests", "start");
+            if (Directory.Exists(logFolder))
+                Directory.Delete(logFolder, true);
+            File.WriteAllText(Gui.SettingsFile,
+                "<Settings xmlns=\"Settings\"><LogFile>" + Path.Combine(logFolder, "NetworkTester.log") + "</LogFile><TestItemList><TestItem>" +
+                "<Name>old</Name><Enable>true</Enable><AddressList><Target><Path>http://127.0.0.1:" + Gui.FreePort() + "/</Path></Target></AddressList>" +
+                "</TestItem></TestItemList></Settings>");
+
+            Gui.Run(form =>
+            {
+                Assert.Equal(TestItemType.Web_Page, Settings.Deserialize().TestItemList[0].Type);
+                Assert.True(Directory.Exists(logFolder));
+                Assert.Equal("Unregistered evaluation version!", Gui.LogText(form));
+            });
+        }
+
+        [Fact]
+        public void StartLogsEachChangeOfStateWithinTheEvaluationLimitAndBeepsOnFail()
+        {
+            string present = Path.GetTempFileName();
+            Gui.SaveSettings(s => s.BeepOnFailed = true,
+                Gui.Item("present", TestItemType.File_Path, present),
+                Gui.Item("missing", TestItemType.File_Path, present + ".missing"),
+                Gui.Item("third", TestItemType.File_Path, present));
+
+            Gui.Run(form =>
+            {
+                Button status = Gui.Field<Button>(form, "buttonStatus");
+                Gui.Click(form, "buttonStart");
+                Gui.WaitFor(() => status.BackColor == Color.Red && Gui.LogText(form).Contains("[present]"));
+                Thread.Sleep(500);
+                Application.DoEvents();
+
+                string log = Gui.LogText(form);
+                Assert.Contains("[present] Connection OK!", log);
+                Assert.Contains("[missing] Connection failed!!!", log);
+                Assert.DoesNotContain("[third]", log);
+                Assert.Equal(log.Split('\n'), File.ReadAllLines(Gui.LogFile));
+
+                Gui.Click(form, "buttonStop");
+                Assert.True(Gui.Field<Button>(form, "buttonStart").Enabled);
+                Gui.Click(form, "buttonClear");
+                Assert.Empty(Gui.Field<ListBox>(form, "LogWindow").Items);
+                Assert.Equal(Color.LawnGreen, status.BackColor);
+            });
+        }
+
+        [Fact]
+        public void WebPageAndPingChecksLogConnectionOk()
+        {
+            using (PageServer server = new PageServer("<html>up</html>"))
+            {
+                Gui.SaveSettings(null,
+                    Gui.Item("web", TestItemType.Web_Page, server.Url),
+                    Gui.Item("ping", TestItemType.IP_Address, "127.0.0.1"));
+
+                Gui.Run(form =>
+                {
+                    Gui.Click(form, "buttonStart");
+                    Gui.WaitFor(() => Gui.LogText(form).Contains("[web] Connection OK!") && Gui.LogText(form).Contains("[ping] Connection OK!"));
+                    Gui.Click(form, "buttonStop");
+                });
+            }
+        }
+
+        [Fact]
+        public void StartsMinimizedToTheTrayAndAClickRestores()
+        {
+            Gui.SaveSettings(s => s.StartMinimized = true);
+
+            Gui.Run(form =>
+            {
+                Gui.WaitFor(() => !form.Visible);
+                SystemTrayNotifyIcon tray = Gui.Field<SystemTrayNotifyIcon>(form, "sysTray");
+                tray.Clicked(tray, null);
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+            });
+        }
+
+        [Fact]
+        public void AutostartRunsTheTestsAndExitEndsThem()
+        {
+            Gui.SaveSettings(s => s.AutoStart = true, Gui.Item("present", TestItemType.File_Path, Path.GetTempFileName()));
+
+            Gui.Run(form =>
+            {
+                Gui.WaitFor(() => Gui.LogText(form).Contains("[present] Connection OK!"));
+                Assert.False(Gui.Field<Button>(form, "buttonStart").Enabled);
+                Gui.Click(form, "buttonExit");
+                Assert.True(form.IsDisposed);
+                Assert.False(Gui.Field<Thread>(form, "thread").IsAlive);
+            });
+        }
+    }
+}
