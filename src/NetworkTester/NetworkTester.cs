@@ -77,6 +77,7 @@ namespace LanlaTor.NetworkTester
             catch (Exception ex)
             {
                 MessageBox.Show("Failed on Deserialize of \"Settings.xml\"\n\nException: " + ex.Message, "Network Tester", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                settings = new Settings();
             }
 
             //Set delegate
@@ -152,7 +153,16 @@ namespace LanlaTor.NetworkTester
 
         private void CheckForUpdate()
         {
-            Settings setting = Settings.Deserialize();
+            Settings setting;
+            try
+            {
+                setting = Settings.Deserialize();
+            }
+            catch
+            {
+                // The constructor has reported the unreadable Settings.xml
+                return;
+            }
 
             LatestVersion newVersion = LatestVersion.Deserialize(About.HomePage + "Download/" + LatestVersion.xmlFilename);
             string currentVersion = Utils.AssemblyVersion;

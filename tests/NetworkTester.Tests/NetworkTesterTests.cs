@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using SystemTrayNotification;
@@ -24,6 +25,26 @@ namespace LanlaTor.NetworkTester.Tests
             {
                 Assert.Equal(TestItemType.Web_Page, Settings.Deserialize().TestItemList[0].Type);
                 Assert.True(Directory.Exists(logFolder));
+                Assert.Equal("Unregistered evaluation version!", Gui.LogText(form));
+            });
+        }
+
+        [Fact]
+        public void StartWithACorruptSettingsFileRunsOnDefaults()
+        {
+            File.WriteAllText(Gui.SettingsFile, "<Settings xmlns=\"Settings\"><Delay>");
+            // Closes the "Failed on Deserialize" message box
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 500 };
+            closer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.Close();
+            };
+            closer.Start();
+
+            Gui.Run(form =>
+            {
+                closer.Stop();
                 Assert.Equal("Unregistered evaluation version!", Gui.LogText(form));
             });
         }
