@@ -196,7 +196,6 @@ namespace LanlaTor.NetworkTester
                 if (settings.Proxy != string.Empty)
                 {
                     WebProxy proxy = new WebProxy();
-                    proxy = (WebProxy)req.Proxy;
                     proxy.Address = new System.Uri(settings.Proxy);
                     req.Proxy = proxy;
                 }

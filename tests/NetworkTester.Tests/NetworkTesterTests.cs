@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using SystemTrayNotification;
@@ -85,7 +87,7 @@ namespace LanlaTor.NetworkTester.Tests
         {
             using (PageServer server = new PageServer("<html>up</html>"))
             {
-                Gui.SaveSettings(null,
+                Gui.SaveSettings(s => s.Proxy = server.Url,
                     Gui.Item("web", TestItemType.Web_Page, server.Url),
                     Gui.Item("ping", TestItemType.IP_Address, "127.0.0.1"));
 
@@ -94,6 +96,9 @@ namespace LanlaTor.NetworkTester.Tests
                     Gui.Click(form, "buttonStart");
                     Gui.WaitFor(() => Gui.LogText(form).Contains("[web] Connection OK!") && Gui.LogText(form).Contains("[ping] Connection OK!"));
                     Gui.Click(form, "buttonStop");
+                    // The proxy setting is the web test's own, not every request's
+                    Uri other = new Uri("http://example.invalid/");
+                    Assert.Equal(other, WebRequest.DefaultWebProxy.GetProxy(other));
                 });
             }
         }
