@@ -108,6 +108,8 @@ namespace LanlaTor.NetworkTester
             // autostart option
             if (settings.AutoStart)
             {
+                // The test item threads Invoke on the window, which is not shown yet
+                CreateHandle();
                 buttonStart_Click(null, null);
             }
 
@@ -378,8 +380,11 @@ namespace LanlaTor.NetworkTester
                     Log(string.Format("[{0}] Connection failed!!!", item.Name));
                     item.FailTime = DateTime.Now;
                     Beep();
-                    buttonStatus.BackColor = Color.Red;
-                    sysTray.Icon = new Icon(GetType(), "Resources.MainErr16.ico");
+                    Invoke(new MethodInvoker(delegate
+                    {
+                        buttonStatus.BackColor = Color.Red;
+                        sysTray.Icon = new Icon(GetType(), "Resources.MainErr16.ico");
+                    }));
                     item.LastStateOk = false;
                 }
             }

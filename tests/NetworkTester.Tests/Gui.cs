@@ -47,6 +47,8 @@ namespace LanlaTor.NetworkTester.Tests
         /// </summary>
         public static void Run(Action<NetworkTester> test)
         {
+            // The program's worker threads may touch the window only through Invoke
+            Control.CheckForIllegalCrossThreadCalls = true;
             NetworkTester form = new NetworkTester();
             // The update check at start reads Settings.xml, which mono does not share
             Thread.Sleep(1000);

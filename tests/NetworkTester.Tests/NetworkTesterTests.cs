@@ -72,6 +72,7 @@ namespace LanlaTor.NetworkTester.Tests
                 Assert.Contains("[present] Connection OK!", log);
                 Assert.Contains("[missing] Connection failed!!!", log);
                 Assert.DoesNotContain("[third]", log);
+                Assert.False(Gui.Field<Settings>(form, "settings").TestItemList[1].LastStateOk);
                 Assert.Equal(log.Split('\n'), File.ReadAllLines(Gui.LogFile));
 
                 Gui.Click(form, "buttonStop");
@@ -121,11 +122,16 @@ namespace LanlaTor.NetworkTester.Tests
         [Fact]
         public void AutostartRunsTheTestsAndExitEndsThem()
         {
-            Gui.SaveSettings(s => s.AutoStart = true, Gui.Item("present", TestItemType.File_Path, Path.GetTempFileName()));
+            string present = Path.GetTempFileName();
+            Gui.SaveSettings(s => s.AutoStart = true,
+                Gui.Item("present", TestItemType.File_Path, present),
+                Gui.Item("missing", TestItemType.File_Path, present + ".missing"));
 
             Gui.Run(form =>
             {
-                Gui.WaitFor(() => Gui.LogText(form).Contains("[present] Connection OK!"));
+                // The failure comes before the window is shown
+                TestItem missing = Gui.Field<Settings>(form, "settings").TestItemList[1];
+                Gui.WaitFor(() => Gui.LogText(form).Contains("[present] Connection OK!") && !missing.LastStateOk);
                 Assert.False(Gui.Field<Button>(form, "buttonStart").Enabled);
                 Gui.Click(form, "buttonExit");
                 Assert.True(form.IsDisposed);
