@@ -133,9 +133,9 @@ namespace LanlaTor.NetworkTester
 
             #region Check for update with lowest thread priority
 
-            Thread tread = new Thread(new ThreadStart(CheckForUpdate));
-            tread.Priority = ThreadPriority.Lowest;
-            tread.Start();
+            Thread updateThread = new Thread(new ThreadStart(CheckForUpdate));
+            updateThread.Priority = ThreadPriority.Lowest;
+            updateThread.Start();
 
             #endregion
         }
