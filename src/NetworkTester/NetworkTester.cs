@@ -210,9 +210,8 @@ namespace LanlaTor.NetworkTester
 
                 return true;
             }
-            catch (Exception ex)
+            catch
             {
-                string str = ex.Message;
                 return false;
             }
         }
