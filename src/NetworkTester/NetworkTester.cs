@@ -307,7 +307,7 @@ namespace LanlaTor.NetworkTester
                     test.Start(item);
                 }
 
-                DateTime nextTest = System.DateTime.Now.AddSeconds((double)settings.Delay);
+                DateTime nextTest = System.DateTime.Now.AddSeconds(settings.Delay);
                 while (DateTime.Now < nextTest)
                 {
                     Thread.Sleep(100);
@@ -349,7 +349,7 @@ namespace LanlaTor.NetworkTester
                 if (!ok && i < settings.Retry)
                 {
                     item.FailCounter++;
-                    DateTime waitTime = DateTime.Now.AddSeconds((double)settings.RetryDelay);
+                    DateTime waitTime = DateTime.Now.AddSeconds(settings.RetryDelay);
                     while (DateTime.Now < waitTime)
                     {
                         Thread.Sleep(100);
