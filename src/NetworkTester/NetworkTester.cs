@@ -238,8 +238,8 @@ namespace LanlaTor.NetworkTester
             try
             {
                 Ping ping = new Ping();
-                PingReply ret = ping.Send(target.Path, settings.Timeout);
-                if (ret.Status == IPStatus.Success)
+                PingReply reply = ping.Send(target.Path, settings.Timeout);
+                if (reply.Status == IPStatus.Success)
                     return true;
             }
             catch { }
