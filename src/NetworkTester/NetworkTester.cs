@@ -494,9 +494,9 @@ namespace LanlaTor.NetworkTester
         {
             try
             {
-                SettingsForm SForm = new SettingsForm(settings);
-                SForm.ShowDialog(this);
-                settings = SForm.Settings;
+                SettingsForm settingsForm = new SettingsForm(settings);
+                settingsForm.ShowDialog(this);
+                settings = settingsForm.Settings;
             }
             catch (Exception ex)
             {
